@@ -1,0 +1,7 @@
+namespace SoundSystem.DI.Interfaces
+{
+    public interface IInitializible
+    {
+        void Initialize();
+    }
+}

@@ -1,0 +1,9 @@
+namespace SoundSystem.Interfaces
+{
+    internal interface IModifier
+    {
+        bool IsFinishedWork { get; }
+
+        void Process();
+    }
+}

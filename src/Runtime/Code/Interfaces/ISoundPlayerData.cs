@@ -1,0 +1,9 @@
+using System;
+
+namespace SoundSystem.Interfaces
+{
+    public interface ISoundPlayerData
+    {
+        Type PlayerType { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SoundSystem.Interfaces
+{
+    public interface ISoundPlayerFactory
+    {
+        ISoundPlayer Create(ISoundPlayerData data);
+    }
+}

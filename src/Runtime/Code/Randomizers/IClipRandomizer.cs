@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace SoundSystem.Randomizers
+{
+    public interface IClipRandomizer
+    {
+        bool HasClips { get; }
+
+        AudioClip Next();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SoundSystem.Randomizers
+{
+    public interface IPitchRandomizer
+    {
+        float Next();
+    }
+}
