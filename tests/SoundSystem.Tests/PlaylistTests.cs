@@ -63,6 +63,22 @@ namespace SoundSystem.Tests
         }
 
         [Fact]
+        public void CallbackMayQueueAnItemOrClearItsPlaylist()
+        {
+            var frames = new Frames().Started();
+            bool queued = false, afterClear = false;
+
+            frames.Playlist.QueueCallback(() => frames.Playlist.QueueCallback(() => queued = true));
+            frames.RunUntil(() => queued);
+            frames.Playlist.QueueCallback(() => frames.Playlist.Clear());
+            frames.Playlist.QueueCallback(() => afterClear = true);
+            frames.Run(0.1);
+
+            Assert.False(frames.Playlist.HasItems);
+            Assert.False(afterClear);
+        }
+
+        [Fact]
         public void StopStopsEveryItemAndWhatFollowsThemNeverStarts()
         {
             var frames = new Frames().Started();
