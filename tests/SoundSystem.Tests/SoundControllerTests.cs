@@ -51,13 +51,14 @@ namespace SoundSystem.Tests
             _controller.Stop(_context, null);
             _controller.Stop(_context, _data);
 
-            Assert.Equal(new[] { "Play" }, Assert.Single(_factory.Created).Calls);
+            Assert.Equal(new[] { "Play", "Stop" }, Assert.Single(_factory.Created).Calls);
         }
 
         [Fact]
         public void NullDataReachesTheFactoryAsTheDummysData()
         {
             _controller.Play(_context, null);
+            _controller.SetCustomValue(_context, null, 1);
 
             var data = Assert.IsType<SoundPlayerDataDummy>(Assert.Single(_factory.Created).Data);
             Type playerType = ((Interfaces.ISoundPlayerData)data).PlayerType;
